@@ -1,0 +1,10 @@
+using System;
+
+namespace Ixtetor.Vcp.IdentityDevice.Devices;
+
+public interface ICurrentDevice
+{
+    Guid? Id { get; }
+
+    IDisposable Change(Device? device);
+}

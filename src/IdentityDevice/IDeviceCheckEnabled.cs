@@ -1,0 +1,5 @@
+namespace Ixtetor.Vcp.IdentityDevice;
+
+public interface IDeviceCheckEnabled
+{
+}

@@ -1,0 +1,9 @@
+// Stand-in for the framework.
+using System.Collections.Generic;
+
+namespace Ixtetor.Vcp.Aspects;
+
+public interface IAvoidDuplicateCrossCuttingConcerns
+{
+    List<string> AppliedCrossCuttingConcerns { get; }
+}

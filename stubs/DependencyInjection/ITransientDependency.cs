@@ -1,0 +1,6 @@
+// Stand-in for the framework.
+namespace Ixtetor.Vcp.DependencyInjection;
+
+public interface ITransientDependency
+{
+}
