@@ -1,0 +1,9 @@
+using System;
+using System.Threading.Tasks;
+
+namespace Ixtetor.Vcp.Example;
+
+public interface ICurrentDeviceAppService
+{
+    Task<Guid?> GetCurrentDeviceIdAsync();
+}
