@@ -1,0 +1,7 @@
+using Ixtetor.Vcp.DependencyInjection;
+
+namespace Ixtetor.Vcp.IdentityDevice.Tests;
+
+public class DeviceCheckEnabledProbe : IProbe, IDeviceCheckEnabled, ITransientDependency
+{
+}

@@ -1,0 +1,5 @@
+namespace Ixtetor.Vcp.IdentityDevice.Tests;
+
+public interface IProbe
+{
+}

@@ -1,0 +1,8 @@
+using Ixtetor.Vcp.Modularity;
+
+namespace Ixtetor.Vcp.IdentityDevice.Tests;
+
+[DependsOn(typeof(VcpIdentityDeviceModule))]
+public class TestModule : VcpModule
+{
+}
