@@ -39,44 +39,40 @@ public class DeviceChecker : IDeviceChecker, ITransientDependency
             throw new VcpAuthorizationException(code: "Ixtetor.IdentityDevice:010001");
         }
 
-        if (deviceId != null)
+        // Passing false to FindAsync here, where the interceptor passes true, may return a
+        // different result. Both are expected to give the same device.
+        var device = await IdentityDeviceManager.FindAsync(deviceId.Value, false);
+        if (device == null)
         {
-            // Passing false to FindAsync here, where the interceptor passes true, may return a
-            // different result. Both are expected to give the same device.
-            var device = await IdentityDeviceManager.FindAsync(deviceId.Value, false);
-            if (device == null)
-            {
-                throw new VcpAuthorizationException(code: "Ixtetor.IdentityDevice:010001")
+            throw new VcpAuthorizationException(code: "Ixtetor.IdentityDevice:010001")
+                .WithData("DeviceId", deviceId.Value);
+        }
+
+        if (isActive)
+        {
+            // An IsActive of null counts as inactive, and an IsMain of null likewise counts as
+            // not main.
+            if (!device.IsActive.GetValueOrDefault())
+                throw new VcpAuthorizationException(code: "Ixtetor.IdentityDevice:010002")
                     .WithData("DeviceId", deviceId.Value);
-            }
+        }
 
+        if (isMain)
+        {
+            if (!device.IsMain.GetValueOrDefault())
+                throw new VcpAuthorizationException(code: "Ixtetor.IdentityDevice:010003")
+                    .WithData("DeviceId", deviceId.Value);
+        }
 
-            if (isActive)
+        if (minAge.HasValue)
+        {
+            // A device with no creation time always fails. For example, with a MinAge of 7
+            // days, a device created 3 days ago fails and one created 8 days ago passes.
+            if (device.CreationTime == null || Clock.Now.Subtract(device.CreationTime.Value) < minAge.Value)
             {
-                // An IsActive of null counts as inactive, and an IsMain of null likewise counts as
-                // not main.
-                if (!device.IsActive.GetValueOrDefault())
-                    throw new VcpAuthorizationException(code: "Ixtetor.IdentityDevice:010002")
-                        .WithData("DeviceId", deviceId.Value);
-            }
-
-            if (isMain)
-            {
-                if (!device.IsMain.GetValueOrDefault())
-                    throw new VcpAuthorizationException(code: "Ixtetor.IdentityDevice:010003")
-                        .WithData("DeviceId", deviceId.Value);
-            }
-
-            if (minAge.HasValue)
-            {
-                // A device with no creation time always fails. For example, with a MinAge of 7
-                // days, a device created 3 days ago fails and one created 8 days ago passes.
-                if (device.CreationTime == null || Clock.Now.Subtract(device.CreationTime.Value) < minAge.Value)
-                {
-                    throw new VcpAuthorizationException(code: "Ixtetor.IdentityDevice:010004")
-                        .WithData("DeviceId", deviceId.Value)
-                        .WithData("MinAge", minAge.Value);
-                }
+                throw new VcpAuthorizationException(code: "Ixtetor.IdentityDevice:010004")
+                    .WithData("DeviceId", deviceId.Value)
+                    .WithData("MinAge", minAge.Value);
             }
         }
     }
